@@ -1252,45 +1252,45 @@ namespace MailDistributor
 
 		private void buttonOk_Click(object sender, System.EventArgs e)
 		{
-			this.property.SmtpServer.HostName = this.textBoxSmtpServer.Text;
-			this.property.SmtpServer.SenderAddress = this.textBoxSenderAddress.Text;
-			this.property.SmtpServer.ReplyTo = this.textBoxReplyTo.Text;
-			this.property.SmtpServer.SenderName = this.textBoxSenderName.Text;
-			this.property.SmtpServer.SettingName = this.textBoxSmtpSettingName.Text;
+			this.property.SmtpServer1.HostName = this.textBoxSmtpServer.Text;
+			this.property.SmtpServer1.SenderAddress = this.textBoxSenderAddress.Text;
+			this.property.SmtpServer1.ReplyTo = this.textBoxReplyTo.Text;
+			this.property.SmtpServer1.SenderName = this.textBoxSenderName.Text;
+			this.property.SmtpServer1.SettingName = this.textBoxSmtpSettingName.Text;
 			// Port and interval share one try block, so a parse failure in either resets both. For
 			// example, port "587" with interval "x" saves port 25 and interval 0. An empty box
 			// also counts as a parse failure.
 			try
 			{
-				this.property.SmtpServer.Port = Convert.ToInt32(this.textBoxPort.Text);
-				this.property.intervaltime = Convert.ToInt32(this.textBoxIntervalTime.Text);
+				this.property.SmtpServer1.Port = Convert.ToInt32(this.textBoxPort.Text);
+				this.property.SmtpServer1.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime.Text);
 			}
 			catch(FormatException)
 			{
-				this.property.SmtpServer.Port = 25;
-				this.property.intervaltime = 0;
+				this.property.SmtpServer1.Port = 25;
+				this.property.SmtpServer1.Intervaltime = 0;
 			}
 
 			// bccLog and the two Hide flags are stored on property itself, not on SmtpServer.
 			// Profile 2 uses their "2" counterparts.
-			this.property.bccLog = this.checkBoxBccLogOption.Checked;
-			this.property.SmtpServer.PopBeforeSmtp = this.checkBoxPopBeforeSmtp.Checked;
+			this.property.SmtpServer1.BccLog = this.checkBoxBccLogOption.Checked;
+			this.property.SmtpServer1.PopBeforeSmtp = this.checkBoxPopBeforeSmtp.Checked;
 			// Values typed into disabled POP and AUTH fields are still saved. Only the check boxes
 			// decide whether they are used.
-			this.property.SmtpServer.PopServer = this.textBoxPopServer.Text;
-			this.property.SmtpServer.PopUserName = this.textBoxUserName.Text;
-			this.property.SmtpServer.PopPassword = this.textBoxPassword.Text;
-			this.property.SmtpServer.SmtpAuth = this.checkBoxSmtpAuth.Checked;
+			this.property.SmtpServer1.PopServer = this.textBoxPopServer.Text;
+			this.property.SmtpServer1.PopUserName = this.textBoxUserName.Text;
+			this.property.SmtpServer1.PopPassword = this.textBoxPassword.Text;
+			this.property.SmtpServer1.SmtpAuth = this.checkBoxSmtpAuth.Checked;
 			// The index follows the designer's item order: 0 自動, 1 CRAM-MD5, 2 LOGIN, 3 PLAIN.
 			// Reordering the items changes the meaning of stored values, and -1 is stored if
 			// nothing is selected.
-			this.property.SmtpServer.SmtpAuthType = this.comboBoxSmtpAuthType.SelectedIndex;
-			this.property.SmtpServer.SmtpAuthUserName = this.textBoxSmtpAuthUserName.Text;
-			this.property.SmtpServer.SmtpAuthPassword = this.textBoxSmtpAuthPassword.Text;
-			this.property.SmtpServer.UseIpForAddressLiterals = this.checkBoxUseIpForAddressLiterature.Checked;
-			this.property.SmtpServer.SSL = this.checkBoxSsl.Checked;
-			this.property.HideFromName = this.cbHideFromName.Checked;
-			this.property.HideToName = this.cbHideToName.Checked;
+			this.property.SmtpServer1.SmtpAuthType = this.comboBoxSmtpAuthType.SelectedIndex;
+			this.property.SmtpServer1.SmtpAuthUserName = this.textBoxSmtpAuthUserName.Text;
+			this.property.SmtpServer1.SmtpAuthPassword = this.textBoxSmtpAuthPassword.Text;
+			this.property.SmtpServer1.UseIpForAddressLiterals = this.checkBoxUseIpForAddressLiterature.Checked;
+			this.property.SmtpServer1.SmtpOverSSL = this.checkBoxSsl.Checked;
+			this.property.SmtpServer1.HideFromName = this.cbHideFromName.Checked;
+			this.property.SmtpServer1.HideToName = this.cbHideToName.Checked;
 
 			this.property.SmtpServer2.HostName = this.textBoxSmtpServer2.Text;
 			this.property.SmtpServer2.SenderAddress = this.textBoxSenderAddress2.Text;
@@ -1300,15 +1300,15 @@ namespace MailDistributor
 			try
 			{
 				this.property.SmtpServer2.Port = Convert.ToInt32(this.textBoxPort2.Text);
-				this.property.intervaltime2 = Convert.ToInt32(this.textBoxIntervalTime2.Text);
+				this.property.SmtpServer2.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime2.Text);
 			}
 			catch(FormatException)
 			{
 				this.property.SmtpServer2.Port = 25;
-				this.property.intervaltime2 = 0;
+				this.property.SmtpServer2.Intervaltime = 0;
 			}
 
-			this.property.bccLog2 = this.checkBoxBccLogOption2.Checked;
+			this.property.SmtpServer2.BccLog = this.checkBoxBccLogOption2.Checked;
 			this.property.SmtpServer2.PopBeforeSmtp = this.checkBoxPopBeforeSmtp2.Checked;
 			this.property.SmtpServer2.PopServer = this.textBoxPopServer2.Text;
 			this.property.SmtpServer2.PopUserName = this.textBoxUserName2.Text;
@@ -1318,9 +1318,9 @@ namespace MailDistributor
 			this.property.SmtpServer2.SmtpAuthUserName = this.textBoxSmtpAuthUserName2.Text;
 			this.property.SmtpServer2.SmtpAuthPassword = this.textBoxSmtpAuthPassword2.Text;
 			this.property.SmtpServer2.UseIpForAddressLiterals = this.checkBoxUseIpForAddressLiterature2.Checked;
-			this.property.SmtpServer2.SSL = this.checkBoxSsl2.Checked;
-			this.property.HideFromName2 = this.cbHideFromName2.Checked;
-			this.property.HideToName2 = this.cbHideToName2.Checked;
+			this.property.SmtpServer2.SmtpOverSSL = this.checkBoxSsl2.Checked;
+			this.property.SmtpServer2.HideFromName = this.cbHideFromName2.Checked;
+			this.property.SmtpServer2.HideToName = this.cbHideToName2.Checked;
 
 
 			this.property.Signature = this.textBoxSignature.Text;
@@ -1343,29 +1343,29 @@ namespace MailDistributor
 
 		private void FormOptions_Load(object sender, System.EventArgs e)
 		{
-			this.textBoxSmtpSettingName.Text = this.property.SmtpServer.SettingName;
-			this.textBoxSmtpServer.Text = this.property.SmtpServer.HostName;
-			this.textBoxSenderAddress.Text = this.property.SmtpServer.SenderAddress;
-			this.textBoxSenderName.Text = this.property.SmtpServer.SenderName;
-			this.textBoxReplyTo.Text = this.property.SmtpServer.ReplyTo;
+			this.textBoxSmtpSettingName.Text = this.property.SmtpServer1.SettingName;
+			this.textBoxSmtpServer.Text = this.property.SmtpServer1.HostName;
+			this.textBoxSenderAddress.Text = this.property.SmtpServer1.SenderAddress;
+			this.textBoxSenderName.Text = this.property.SmtpServer1.SenderName;
+			this.textBoxReplyTo.Text = this.property.SmtpServer1.ReplyTo;
 			// Setting this text fires textBoxPort_TextChanged, which sets the OK button state for
 			// the loaded port.
-			this.textBoxPort.Text = this.property.SmtpServer.Port.ToString();
-			this.textBoxIntervalTime.Text = this.property.intervaltime.ToString();
+			this.textBoxPort.Text = this.property.SmtpServer1.Port.ToString();
+			this.textBoxIntervalTime.Text = this.property.SmtpServer1.Intervaltime.ToString();
 
-			this.checkBoxBccLogOption.Checked = this.property.bccLog;
-			this.checkBoxPopBeforeSmtp.Checked = this.property.SmtpServer.PopBeforeSmtp;
-			this.textBoxPopServer.Text = this.property.SmtpServer.PopServer;
-			this.textBoxUserName.Text = this.property.SmtpServer.PopUserName;
-			this.textBoxPassword.Text = this.property.SmtpServer.PopPassword;
-			this.checkBoxSmtpAuth.Checked = this.property.SmtpServer.SmtpAuth;
+			this.checkBoxBccLogOption.Checked = this.property.SmtpServer1.BccLog;
+			this.checkBoxPopBeforeSmtp.Checked = this.property.SmtpServer1.PopBeforeSmtp;
+			this.textBoxPopServer.Text = this.property.SmtpServer1.PopServer;
+			this.textBoxUserName.Text = this.property.SmtpServer1.PopUserName;
+			this.textBoxPassword.Text = this.property.SmtpServer1.PopPassword;
+			this.checkBoxSmtpAuth.Checked = this.property.SmtpServer1.SmtpAuth;
 			// The ComboBox setter throws ArgumentOutOfRangeException for a stored value below -1
 			// or above 3.
-			this.comboBoxSmtpAuthType.SelectedIndex = this.property.SmtpServer.SmtpAuthType;
-			this.textBoxSmtpAuthUserName.Text = this.property.SmtpServer.SmtpAuthUserName;
-			this.textBoxSmtpAuthPassword.Text = this.property.SmtpServer.SmtpAuthPassword;
-			this.checkBoxUseIpForAddressLiterature.Checked = this.property.SmtpServer.UseIpForAddressLiterals;
-			this.checkBoxSsl.Checked = this.property.SmtpServer.SSL;
+			this.comboBoxSmtpAuthType.SelectedIndex = this.property.SmtpServer1.SmtpAuthType;
+			this.textBoxSmtpAuthUserName.Text = this.property.SmtpServer1.SmtpAuthUserName;
+			this.textBoxSmtpAuthPassword.Text = this.property.SmtpServer1.SmtpAuthPassword;
+			this.checkBoxUseIpForAddressLiterature.Checked = this.property.SmtpServer1.UseIpForAddressLiterals;
+			this.checkBoxSsl.Checked = this.property.SmtpServer1.SmtpOverSSL;
 
 			this.textBoxSmtpSettingName2.Text = this.property.SmtpServer2.SettingName;
 			this.textBoxSmtpServer2.Text = this.property.SmtpServer2.HostName;
@@ -1373,9 +1373,9 @@ namespace MailDistributor
 			this.textBoxSenderName2.Text = this.property.SmtpServer2.SenderName;
 			this.textBoxReplyTo2.Text = this.property.SmtpServer2.ReplyTo;
 			this.textBoxPort2.Text = this.property.SmtpServer2.Port.ToString();
-			this.textBoxIntervalTime2.Text = this.property.intervaltime2.ToString();
+			this.textBoxIntervalTime2.Text = this.property.SmtpServer2.Intervaltime.ToString();
 
-			this.checkBoxBccLogOption2.Checked = this.property.bccLog2;
+			this.checkBoxBccLogOption2.Checked = this.property.SmtpServer2.BccLog;
 			// For profile 2, the CheckedChanged handlers make POP before SMTP and SMTP AUTH
 			// exclusive. If both are stored as true, this box is checked first and then cleared
 			// when SmtpAuth2 is set below, so SMTP AUTH wins. Profile 1 has no such rule.
@@ -1388,7 +1388,7 @@ namespace MailDistributor
 			this.textBoxSmtpAuthUserName2.Text = this.property.SmtpServer2.SmtpAuthUserName;
 			this.textBoxSmtpAuthPassword2.Text = this.property.SmtpServer2.SmtpAuthPassword;
 			this.checkBoxUseIpForAddressLiterature2.Checked = this.property.SmtpServer2.UseIpForAddressLiterals;
-			this.checkBoxSsl2.Checked = this.property.SmtpServer2.SSL;
+			this.checkBoxSsl2.Checked = this.property.SmtpServer2.SmtpOverSSL;
 
 			this.checkBoxSmtpLog.Checked = this.property.smtpLog;
 
@@ -1396,10 +1396,10 @@ namespace MailDistributor
 			this.messageFont = this.property.MessageFont;
 			// Reads property.MessageFont directly, so a null font fails here.
 			this.textBoxMessageFont.Text = this.property.MessageFont.Name + ", " + this.property.MessageFont.Size;
-			this.cbHideFromName.Checked = this.property.HideFromName;
-			this.cbHideToName.Checked = this.property.HideToName;
-			this.cbHideFromName2.Checked = this.property.HideFromName2;
-			this.cbHideToName2.Checked = this.property.HideToName2;
+			this.cbHideFromName.Checked = this.property.SmtpServer1.HideFromName;
+			this.cbHideToName.Checked = this.property.SmtpServer1.HideToName;
+			this.cbHideFromName2.Checked = this.property.SmtpServer2.HideFromName;
+			this.cbHideToName2.Checked = this.property.SmtpServer2.HideToName;
 
 
 			// Still needed even though the handlers call it. CheckedChanged does not fire when a
