@@ -54,7 +54,7 @@ namespace MailDistributor.Logic
   private void PopBeforeSmtp()
     {
       POP pop = new POP();
-      formSend.SetLabelMessageText( "POPサーバ接続 / 認証中" );
+      formSend?.SetLabelMessageText( "POPサーバ接続 / 認証中" );
       pop.Login( smtpServer.PopServer, smtpServer.PopUserName, smtpServer.PopPassword );
     }
 
@@ -83,7 +83,7 @@ namespace MailDistributor.Logic
         + String.Format( "log{0:yyyy-MM-dd hhmmss}", DateTime.Now);
       document.AddLogFile( logFileName );
       document.LastDistributionTime = DateTime.Now;
-      formSend.SetLabelMessageText( "SMTPサーバ接続中" );
+      formSend?.SetLabelMessageText( "SMTPサーバ接続中" );
       if (property.smtpLog) {
 	smtp = new SMTP(property.LogDirectory+"\\SMTP");
       } else {
@@ -133,7 +133,7 @@ namespace MailDistributor.Logic
 	  MessageBoxButtons buttons = MessageBoxButtons.YesNo;
 	  if ( MessageBox.Show( prompt, caption, buttons, MessageBoxIcon.Question ) == DialogResult.Yes ) 
 	  {
-	    formSend.HideThreadSafe();
+	    formSend?.HideThreadSafe();
 	    return;
 	  }
 	}
@@ -178,7 +178,7 @@ namespace MailDistributor.Logic
 	  logger.Add( e.Message +"(" + address.EMail + ")" );
 	  ++errorCount;
 	  isFailed = true;
- 	  formSend.SetLabelErrorText( "うち"  + errorCount + "件エラー");
+ 	  formSend?.SetLabelErrorText( "うち"  + errorCount + "件エラー");
 	}
 	catch ( Exception e )
 	{
@@ -186,7 +186,7 @@ namespace MailDistributor.Logic
 	  logger.Write( logFileName );
 	  ++errorCount;
 	  isFailed = true;
- 	  formSend.SetLabelErrorText( "うち"  + errorCount + "件エラー");
+ 	  formSend?.SetLabelErrorText( "うち"  + errorCount + "件エラー");
 	  smtp.Close();
  	  NotifyTaskEnd();
 	  return;

@@ -1,0 +1,95 @@
+using System.Data;
+using System.IO;
+using System.Linq;
+using Rule = MailDistributor.Data.Entity.Rule;
+using MailDistributor.Data.Entity;
+using NUnit.Framework;
+
+namespace MailDistributor.Test
+{
+	/// <summary>
+	/// The send list of job 6: an address list file and its rule sets.
+	/// </summary>
+	[TestFixture]
+	public class AddressListTest
+	{
+		private string fileName;
+
+		[SetUp]
+		public void SetUp()
+		{
+			fileName = Path.Combine(Path.GetTempPath(), "AddressListTest.xml");
+			DataSet dataSet = new DataSet();
+			DataTable table = dataSet.Tables.Add("address");
+			table.Columns.Add(AddressColumnName.EMail, typeof(string));
+			table.Columns.Add(AddressColumnName.Name, typeof(string));
+			table.Columns.Add(AddressColumnName.Address, typeof(string));
+			table.Rows.Add("a@example.com", "Alice", "Tokyo");
+			table.Rows.Add("b@example.com", "Bob", "Osaka");
+			table.Rows.Add("c@example.com", "Carol", "Tokyo-to");
+			dataSet.WriteXml(fileName, XmlWriteMode.WriteSchema);
+		}
+
+		[TearDown]
+		public void TearDown()
+		{
+			File.Delete(fileName);
+			File.Delete(Path.ChangeExtension(fileName, ".ruleset"));
+		}
+
+		private static RuleSet NewRuleSet(string name, params string[] itemAndText)
+		{
+			RuleSet ruleSet = new RuleSet();
+			ruleSet.Name = name;
+			for (int i = 0; i < itemAndText.Length; i += 2)
+			{
+				Rule rule = new Rule();
+				rule.ItemName = itemAndText[i];
+				rule.MatchedText = itemAndText[i + 1];
+				ruleSet.AddRule(rule);
+			}
+			return ruleSet;
+		}
+
+		private AddressList ReadWithRuleSets(params RuleSet[] ruleSets)
+		{
+			RuleSetList ruleSetList = new RuleSetList();
+			foreach (RuleSet ruleSet in ruleSets)
+			{
+				ruleSetList.AddRuleSet(ruleSet);
+			}
+			ruleSetList.Write(Path.ChangeExtension(fileName, ".ruleset"));
+
+			AddressList addressList = new AddressList();
+			addressList.Read(fileName);
+			return addressList;
+		}
+
+		private static string[] Names(Address[] addresses)
+		{
+			return addresses.Select(address => address.Name).ToArray();
+		}
+
+		[Test]
+		public void RuleSetGivesTheRowsAllItsRulesMatch()
+		{
+			AddressList addressList = ReadWithRuleSets(
+				NewRuleSet("Tokyo", AddressColumnName.Address, "Tokyo*"),
+				NewRuleSet("Tokyo C", AddressColumnName.Address, "Tokyo*", AddressColumnName.Name, "C*"));
+
+			Assert.AreEqual(new[] { "Tokyo", "Tokyo C" }, addressList.RuleSetList.ToRuleSetArray().Select(set => set.Name).ToArray());
+			Assert.AreEqual(new[] { "Alice", "Carol" }, Names(addressList.ToArray("Tokyo")));
+			Assert.AreEqual(new[] { "Carol" }, Names(addressList.ToArray("Tokyo C")));
+			Assert.AreEqual(new[] { "Alice", "Bob", "Carol" }, Names(addressList.ToArray(string.Empty)));
+			Assert.AreEqual("Alice <a@example.com>", addressList.ToArray()[0].ToString());
+		}
+
+		[Test]
+		public void RuleWithInvalidPatternMatchesNothing()
+		{
+			AddressList addressList = ReadWithRuleSets(NewRuleSet("Broken", AddressColumnName.Address, "Tokyo[*"));
+
+			Assert.IsEmpty(addressList.ToArray("Broken"));
+		}
+	}
+}
