@@ -1992,7 +1992,7 @@ namespace MailDistributor
 					// children and Tag, and then the old node is removed.
 					newNode=(TreeNode)source.Clone();					
 					parentNode.Nodes.Add(newNode);					
-					treeViewDocument.Nodes.Remove(source);					
+					source.Remove();					
 					treeViewDocument.SelectedNode=newNode;
 				}
 			}
@@ -2022,7 +2022,7 @@ namespace MailDistributor
 						File.Move(startFullPath,endFullPath);
 						newNode=(TreeNode)source.Clone();						
 						parentNode.Nodes.Add(newNode);						
-						treeViewDocument.Nodes.Remove(source);						
+						source.Remove();						
 						treeViewDocument.SelectedNode=newNode;
 					}		
 				}			

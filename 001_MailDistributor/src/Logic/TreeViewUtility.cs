@@ -49,7 +49,7 @@ namespace MailDistributor.Logic
 	return false;
       try 
       {
-        String sourceItemFileName = source.Tag as String;
+        String sourceItemFileName = source.Text;
         if ( IsFolderNode(source)) 
 	  return ( source.Parent != target && IsFolderNode( target ) );
 	else
@@ -70,7 +70,7 @@ namespace MailDistributor.Logic
       {
         if ( !IsFolderNode( node )) 
         {
-	  String targetItemFileName = node.Tag as String;
+	  String targetItemFileName = node.Text;
 	  if ( targetItemFileName != null )
 	  {
   	    if ( targetItemFileName == sourceItemFileName ) 
@@ -134,7 +134,7 @@ namespace MailDistributor.Logic
             Directory.Delete( path ,true );
           else
             File.Delete(path+".xml");
-	  treeViewDocument.Nodes.Remove( selectedNode );
+	  selectedNode.Remove();
 	}
         catch ( Exception e )
 	{

@@ -1,0 +1,52 @@
+using System.IO;
+using System.Windows.Forms;
+using MailDistributor.Data.Entity;
+using MailDistributor.Logic;
+using NUnit.Framework;
+
+namespace MailDistributor.Test
+{
+	/// <summary>
+	/// The document tree (job 2) and the user folders it lists (job 1).
+	/// </summary>
+	[TestFixture]
+	public class DocumentTreeTest
+	{
+		[Test]
+		public void MovesAreRefusedIntoOwnDescendantsAndOntoSameNamedDocuments()
+		{
+			TreeNode root = new TreeNode("Documents");
+			TreeViewUtility.AddNewFolder(root, "news");
+			TreeViewUtility.AddNewFolder(root, "archive");
+			TreeNode news = root.Nodes[0];
+			TreeNode archive = root.Nodes[1];
+			TreeViewUtility.AddNewFolder(news, "old");
+			TreeNode hello = TreeViewUtility.AddNewDocument(root, "hello");
+			TreeNode other = TreeViewUtility.AddNewDocument(root, "other");
+			TreeViewUtility.AddNewDocument(news, "hello");
+
+			Assert.IsFalse(TreeViewUtility.IsTreeNodeMovable(news, news.Nodes[0]));
+			Assert.IsFalse(TreeViewUtility.IsTreeNodeMovable(hello, news));
+			Assert.IsTrue(TreeViewUtility.IsTreeNodeMovable(other, news));
+			Assert.IsTrue(TreeViewUtility.IsTreeNodeMovable(news, archive));
+		}
+
+		[Test]
+		public void ExecuteMakesTheUserFolders()
+		{
+			// The test run's own home (test.runsettings), so that the folder may be removed.
+			StringAssert.StartsWith("/tmp/MailDistributor.Test", Property.UserPath);
+			if (Directory.Exists(Property.UserPath))
+			{
+				Directory.Delete(Property.UserPath, true);
+			}
+			Property property = new Property();
+
+			DirectoryUtil.Execute(property);
+
+			Assert.IsTrue(Directory.Exists(property.DocumentDirectory));
+			Assert.IsTrue(Directory.Exists(property.AddressDirectory));
+			Assert.IsTrue(Directory.Exists(property.LogDirectory));
+		}
+	}
+}
