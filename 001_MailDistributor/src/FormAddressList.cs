@@ -394,7 +394,6 @@ namespace MailDistributor
 			// 
 			// FormAddressList
 			// 
-			this.AutoScaleBaseSize = new System.Drawing.Size(7, 15);
 			this.CancelButton = this.buttonClose;
 			this.ClientSize = new System.Drawing.Size(642, 293);
 			this.Controls.Add(this.dataGridAddress);
