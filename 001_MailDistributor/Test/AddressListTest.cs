@@ -1,4 +1,3 @@
-using System.Data;
 using System.IO;
 using System.Linq;
 using Rule = MailDistributor.Data.Entity.Rule;
@@ -19,15 +18,10 @@ namespace MailDistributor.Test
 		public void SetUp()
 		{
 			fileName = Path.Combine(Path.GetTempPath(), "AddressListTest.xml");
-			DataSet dataSet = new DataSet();
-			DataTable table = dataSet.Tables.Add("address");
-			table.Columns.Add(AddressColumnName.EMail, typeof(string));
-			table.Columns.Add(AddressColumnName.Name, typeof(string));
-			table.Columns.Add(AddressColumnName.Address, typeof(string));
-			table.Rows.Add("a@example.com", "Alice", "Tokyo");
-			table.Rows.Add("b@example.com", "Bob", "Osaka");
-			table.Rows.Add("c@example.com", "Carol", "Tokyo-to");
-			dataSet.WriteXml(fileName, XmlWriteMode.WriteSchema);
+			AddressListFile.Write(fileName,
+				new object[] { "a@example.com", "Alice", "Tokyo" },
+				new object[] { "b@example.com", "Bob", "Osaka" },
+				new object[] { "c@example.com", "Carol", "Tokyo-to" });
 		}
 
 		[TearDown]

@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.IO;
 using MailDistributor.Data.Entity;
 using MailDistributor.Logic;
@@ -60,13 +59,9 @@ namespace MailDistributor.Test
 		[Test]
 		public void PersonalizedTextFillsTheAddressColumns()
 		{
-			DataSet dataSet = new DataSet();
-			DataTable table = dataSet.Tables.Add("address");
-			table.Columns.Add(AddressColumnName.EMail, typeof(string));
-			table.Columns.Add(AddressColumnName.Name, typeof(string));
-			table.Rows.Add("a@example.com", "Alice");
-			table.Rows.Add("b@example.com", null);
-			dataSet.WriteXml(listFileName, XmlWriteMode.WriteSchema);
+			AddressListFile.Write(listFileName,
+				new object[] { "a@example.com", "Alice" },
+				new object[] { "b@example.com", null });
 
 			Document document = new Document();
 			document.AddressListFileName = listFileName;

@@ -1,4 +1,3 @@
-using System.Data;
 using System.IO;
 using System.Linq;
 using MailDistributor.Data.Entity;
@@ -19,13 +18,9 @@ namespace MailDistributor.Test
 		{
 			string listFileName = Path.Combine(Path.GetTempPath(), "MailSenderTestList.xml");
 			string attachment = Path.Combine(Path.GetTempPath(), "MailSenderTest.txt");
-			DataSet dataSet = new DataSet();
-			DataTable table = dataSet.Tables.Add("address");
-			table.Columns.Add(AddressColumnName.EMail, typeof(string));
-			table.Columns.Add(AddressColumnName.Name, typeof(string));
-			table.Rows.Add("a@example.com", "Alice");
-			table.Rows.Add("b@example.com", "Bob");
-			dataSet.WriteXml(listFileName, XmlWriteMode.WriteSchema);
+			AddressListFile.Write(listFileName,
+				new object[] { "a@example.com", "Alice" },
+				new object[] { "b@example.com", "Bob" });
 			File.WriteAllText(attachment, "attached text");
 
 			using (SmtpSink server = new SmtpSink())
