@@ -32,6 +32,28 @@ namespace MailDistributor.Test
 		}
 
 		[Test]
+		public void DeletedDocumentIsNotWrittenBackWhenTheSelectionMovesOn()
+		{
+			string path = Path.Combine(Path.GetTempPath(), "DocumentTreeTest");
+			TreeView treeView = new TreeView();
+			treeView.CreateControl();
+			TreeNode root = new TreeNode("Documents");
+			treeView.Nodes.Add(root);
+			TreeNode first = TreeViewUtility.AddNewDocument(root, "first");
+			TreeViewUtility.AddNewDocument(root, "second");
+			treeView.SelectedNode = first;
+			((Document)first.Tag).Write(path + ".xml");
+			// As in FormMain, the selected node's document is written before the selection moves.
+			treeView.BeforeSelect += (sender, e) =>
+				((Document)treeView.SelectedNode.Tag).Write(path + ".xml");
+
+			TreeViewUtility.DeleteTreeItem(treeView, first, path);
+
+			Assert.IsFalse(File.Exists(path + ".xml"));
+			Assert.AreEqual(1, root.Nodes.Count);
+		}
+
+		[Test]
 		public void ExecuteMakesTheUserFolders()
 		{
 			// The test run's own home (test.runsettings), so that the folder may be removed.

@@ -86,7 +86,6 @@ namespace MailDistributor
 			// 
 			// buttonOk
 			// 
-			this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.buttonOk.FlatStyle = System.Windows.Forms.FlatStyle.System;
 			this.buttonOk.Location = new System.Drawing.Point(144, 44);
 			this.buttonOk.Name = "buttonOk";

@@ -1863,6 +1863,7 @@ namespace MailDistributor
 			// This re-applies the settings the options dialog may have changed.
 			SetTextMessageFont();
 			toolStripButtonSmtpLog.Checked=property.smtpLog;
+			SetToolStripButtonSmtpLogText();
 			SetSmtpSettingComboBox();
 		}
 
@@ -2019,10 +2020,10 @@ namespace MailDistributor
  						// nothing if that file is missing.
  						File.Delete(endFullPath);
 						
+						source.Remove();						
 						File.Move(startFullPath,endFullPath);
 						newNode=(TreeNode)source.Clone();						
 						parentNode.Nodes.Add(newNode);						
-						source.Remove();						
 						treeViewDocument.SelectedNode=newNode;
 					}		
 				}			

@@ -130,11 +130,11 @@ namespace MailDistributor.Logic
     {
         try
         {
+	  selectedNode.Remove();
           if ( IsFolderNode( selectedNode  ) )
             Directory.Delete( path ,true );
           else
             File.Delete(path+".xml");
-	  selectedNode.Remove();
 	}
         catch ( Exception e )
 	{
