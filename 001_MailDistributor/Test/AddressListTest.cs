@@ -1,5 +1,7 @@
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Rule = MailDistributor.Data.Entity.Rule;
 using MailDistributor.Data.Entity;
 using NUnit.Framework;
@@ -29,6 +31,14 @@ namespace MailDistributor.Test
 		{
 			File.Delete(fileName);
 			File.Delete(Path.ChangeExtension(fileName, ".ruleset"));
+			File.Delete(Path.ChangeExtension(fileName, ".csv"));
+		}
+
+		private DataSet ReadDataSet()
+		{
+			DataSet dataSet = new DataSet();
+			dataSet.ReadXml(fileName);
+			return dataSet;
 		}
 
 		private static RuleSet NewRuleSet(string name, params string[] itemAndText)
@@ -84,6 +94,50 @@ namespace MailDistributor.Test
 			AddressList addressList = ReadWithRuleSets(NewRuleSet("Broken", AddressColumnName.Address, "Tokyo[*"));
 
 			Assert.IsEmpty(addressList.ToArray("Broken"));
+		}
+
+		[Test]
+		public void RuleDialogIsCancelledByItsCancelButton()
+		{
+			FormRuleEdit form = new FormRuleEdit(ReadDataSet());
+			form.Show();
+
+			FormControls.Find<Button>(form, "buttonCancel").PerformClick();
+
+			Assert.AreEqual(DialogResult.Cancel, form.DialogResult);
+			form.Dispose();
+		}
+
+		[Test]
+		public void ImportOpensAnEmptyFileAndKeepsItsMappingsWhenNoColumnIsAdded()
+		{
+			string csvFileName = Path.ChangeExtension(fileName, ".csv");
+			File.WriteAllText(csvFileName, "");
+			new FormImportAddressList(csvFileName, ReadDataSet()).Dispose();
+
+			File.WriteAllText(csvFileName, "mail,name\nx@example.com,Xavier\n");
+			FormImportAddressList form = new FormImportAddressList(csvFileName, ReadDataSet());
+			form.Show();
+			ListView target = FormControls.Find<ListView>(form, "listViewTarget");
+			FormControls.Find<ListView>(form, "listViewOriginal").Items[0].Selected = true;
+			target.Items[0].Selected = true;
+			FormControls.Find<Button>(form, "buttonMove").PerformClick();
+			// The add-column dialog is cancelled once it is open.
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += (sender, e) =>
+			{
+				Form addColumn = Application.OpenForms.OfType<FormAddColumn>().FirstOrDefault();
+				if (addColumn != null)
+				{
+					timer.Stop();
+					FormControls.Find<Button>(addColumn, "buttonCancel").PerformClick();
+				}
+			};
+			timer.Start();
+			FormControls.Find<Button>(form, "buttonAddColumn").PerformClick();
+
+			Assert.AreEqual("mail", target.Items[0].SubItems[1].Text);
+			form.Dispose();
 		}
 	}
 }

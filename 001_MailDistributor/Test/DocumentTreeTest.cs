@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using MailDistributor.Data.Entity;
 using MailDistributor.Logic;
@@ -27,6 +28,9 @@ namespace MailDistributor.Test
 
 			Assert.IsFalse(TreeViewUtility.IsTreeNodeMovable(news, news.Nodes[0]));
 			Assert.IsFalse(TreeViewUtility.IsTreeNodeMovable(hello, news));
+			// A drop onto a document means its folder.
+			Assert.IsFalse(TreeViewUtility.IsTreeNodeMovable(hello, news.Nodes[1]));
+			Assert.IsTrue(TreeViewUtility.IsTreeNodeMovable(other, news.Nodes[1]));
 			Assert.IsTrue(TreeViewUtility.IsTreeNodeMovable(other, news));
 			Assert.IsTrue(TreeViewUtility.IsTreeNodeMovable(news, archive));
 		}
@@ -51,6 +55,21 @@ namespace MailDistributor.Test
 
 			Assert.IsFalse(File.Exists(path + ".xml"));
 			Assert.AreEqual(1, root.Nodes.Count);
+		}
+
+		[Test]
+		public void FolderWithADotInItsNameIsListedWithItsDocuments()
+		{
+			string folder = Path.Combine(Property.UserPath, "Documents", "news.2026");
+			Directory.CreateDirectory(folder);
+			new Document().Write(Path.Combine(folder, "hello.xml"));
+			TreeNode root = new TreeView().Nodes.Add("Documents");
+
+			TreeViewUtility.ConstructDocumentTreeRecursive(root);
+
+			TreeNode news = root.Nodes.Cast<TreeNode>().Single(node => node.Text == "news.2026");
+			Assert.AreEqual(new[] { "hello" }, news.Nodes.Cast<TreeNode>().Select(node => node.Text).ToArray());
+			Directory.Delete(folder, true);
 		}
 
 		[Test]

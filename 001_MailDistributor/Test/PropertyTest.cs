@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using MailDistributor.Data.Entity;
 using NUnit.Framework;
 
@@ -65,6 +66,31 @@ namespace MailDistributor.Test
 			Assert.AreEqual("-- \r\nsender", read.Signature);
 			Assert.AreEqual(150, read.addressListWidthEmail);
 			Assert.IsTrue(read.smtpLog);
+		}
+
+		[Test]
+		public void OptionsKeepEachValidNumberAndRefuseOkWhileAnyPortIsWrong()
+		{
+			Property property = new Property();
+			property.Read(fileName);
+			GUI.FormOptions form = new GUI.FormOptions();
+			form.property = property;
+			form.Show();
+			Button buttonOk = FormControls.Find<Button>(form, "buttonOk");
+
+			FormControls.Find<TextBox>(form, "textBoxPort").Text = "x";
+			FormControls.Find<TextBox>(form, "textBoxPort2").Text = "26";
+			Assert.IsFalse(buttonOk.Enabled);
+
+			FormControls.Find<TextBox>(form, "textBoxPort").Text = "587";
+			FormControls.Find<TextBox>(form, "textBoxIntervalTime").Text = "";
+			FormControls.Find<TextBox>(form, "textBoxIntervalTime2").Text = "99999999999";
+			buttonOk.PerformClick();
+
+			Assert.AreEqual(587, property.SmtpServer1.Port);
+			Assert.AreEqual(0, property.SmtpServer1.Intervaltime);
+			Assert.AreEqual(26, property.SmtpServer2.Port);
+			Assert.AreEqual(0, property.SmtpServer2.Intervaltime);
 		}
 
 		[Test]

@@ -65,21 +65,20 @@ namespace MailDistributor
 			FormAddColumn frmAddColumn = new FormAddColumn();
 			if (frmAddColumn.ShowDialog() == DialogResult.OK)
 			{
-				// Columns.Add throws on a duplicate name. The message is shown and the table is
-				// left unchanged.
+				// Columns.Add throws on a duplicate name. The message is shown and the table and
+				// the mappings are left unchanged.
 				try
 				{
 					this.dataSet.Tables["address"].Columns.Add(
 						frmAddColumn.ColumnName,frmAddColumn.ColumnType);
+					// Only a new column rebuilds the list, which blanks the mappings made so far.
+					FillUpTargetColumns();
 				}
 				catch(Exception ex)
 				{
 					MessageBox.Show(ex.Message);
 				}
 			}
-			// The list is rebuilt even after Cancel or a failed add, which blanks every mapping
-			// made so far.
-			FillUpTargetColumns();
 		}
 
 		private void buttonDeleteColumn_Click(object sender, System.EventArgs e)
@@ -391,7 +390,8 @@ namespace MailDistributor
 		private void LoadCsvTitles()
 		{
 			StreamReader sr = null;
-			string[] csvTitle1 = null;
+			// An empty file has no title line and gives an empty list.
+			string[] csvTitle1 = new string[0];
 			string[] csvDetail1 = null;
 			try
 			{

@@ -1774,9 +1774,10 @@ namespace MailDistributor
 				{
 					// The file is read with the system ANSI code page (Encoding.Default). On a
 					// read error the message is shown and the body is set to an empty string.
-					StreamReader reader=new StreamReader(openFileDialogMessage.FileName,System.Text.Encoding.Default);
-					message=reader.ReadToEnd();
-					reader.Close();
+					using(StreamReader reader=new StreamReader(openFileDialogMessage.FileName,System.Text.Encoding.Default))
+					{
+						message=reader.ReadToEnd();
+					}
 				}
 				catch(Exception exception)
 				{
@@ -1974,8 +1975,8 @@ namespace MailDistributor
 								  + parentNode.FullPath 
 								  + Path.DirectorySeparatorChar 
 								  + source.Text;
-				// A folder dropped onto its current parent stays where it is.
-				if(source.Parent != target)					
+				// A folder dropped onto its current parent, or onto a document in it, stays where it is.
+				if(source.Parent != parentNode)					
 				{
 					// すでにディスティネーションのフォルダが存在し、
 					// そのフォルダが空ではないなら、削除
@@ -2380,7 +2381,7 @@ namespace MailDistributor
 					}		
 					else
 					{
-						e.Effect=DragDropEffects.Move;
+						e.Effect=DragDropEffects.None;
 					}			
 				}		
 			}

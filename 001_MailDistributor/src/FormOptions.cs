@@ -1257,17 +1257,26 @@ namespace MailDistributor
 			this.property.SmtpServer1.ReplyTo = this.textBoxReplyTo.Text;
 			this.property.SmtpServer1.SenderName = this.textBoxSenderName.Text;
 			this.property.SmtpServer1.SettingName = this.textBoxSmtpSettingName.Text;
-			// Port and interval share one try block, so a parse failure in either resets both. For
-			// example, port "587" with interval "x" saves port 25 and interval 0. An empty box
-			// also counts as a parse failure.
+			// Port and interval fall back one by one, to 25 and 0. An empty box counts as a parse
+			// failure, and so does an interval too large for an int.
 			try
 			{
 				this.property.SmtpServer1.Port = Convert.ToInt32(this.textBoxPort.Text);
-				this.property.SmtpServer1.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime.Text);
 			}
 			catch(FormatException)
 			{
 				this.property.SmtpServer1.Port = 25;
+			}
+			try
+			{
+				this.property.SmtpServer1.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime.Text);
+			}
+			catch(FormatException)
+			{
+				this.property.SmtpServer1.Intervaltime = 0;
+			}
+			catch(OverflowException)
+			{
 				this.property.SmtpServer1.Intervaltime = 0;
 			}
 
@@ -1300,11 +1309,21 @@ namespace MailDistributor
 			try
 			{
 				this.property.SmtpServer2.Port = Convert.ToInt32(this.textBoxPort2.Text);
-				this.property.SmtpServer2.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime2.Text);
 			}
 			catch(FormatException)
 			{
 				this.property.SmtpServer2.Port = 25;
+			}
+			try
+			{
+				this.property.SmtpServer2.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime2.Text);
+			}
+			catch(FormatException)
+			{
+				this.property.SmtpServer2.Intervaltime = 0;
+			}
+			catch(OverflowException)
+			{
 				this.property.SmtpServer2.Intervaltime = 0;
 			}
 

@@ -340,6 +340,7 @@ namespace MailDistributor{
 				// 同名のルールセットがすでにあった場合はエラー
 				if(RuleSetExists(formInput.textBoxInput.Text) == true){
 					MessageBox.Show("その名前はすでに存在します。");
+					formInput.Dispose();
 					return;
 				}
 				Data.Entity.RuleSet ruleSet = new MailDistributor.Data.Entity.RuleSet();
@@ -351,6 +352,7 @@ namespace MailDistributor{
 				// ReadRules selects the first set, so the new set is not left selected.
 				ReadRules();
 			}
+			formInput.Dispose();
 		}
 		//ルールの追加ボタンが押されたときの処理です。
 		private void buttonAddRule_Click(object sender, EventArgs e){
@@ -368,6 +370,7 @@ namespace MailDistributor{
 					DisplayRules();
 				}
 			}
+			formRuleEdit.Dispose();
 		}
 		//ルールの編集ボタンが押されたときの処理です。
 		private void buttonEditRule_Click(object sender, EventArgs e){
@@ -382,6 +385,7 @@ namespace MailDistributor{
 					rule.MatchedText = formRuleEdit.ConditionText;
 					DisplayRules();
 				}
+				formRuleEdit.Dispose();
 			}
 		}
 		//ルールセットの削除ボタンが押されたときの処理です。

@@ -136,6 +136,7 @@ namespace MailDistributor{
 			// 
 			// buttonCancel
 			// 
+			this.buttonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.buttonCancel.Location = new System.Drawing.Point(204, 89);
 			this.buttonCancel.Name = "buttonCancel";
 			this.buttonCancel.Size = new System.Drawing.Size(75, 21);
@@ -154,6 +155,7 @@ namespace MailDistributor{
 			// 
 			this.AcceptButton = this.buttonOk;
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 12);
+			this.CancelButton = this.buttonCancel;
 			this.ClientSize = new System.Drawing.Size(286, 124);
 			this.Controls.Add(this.labelExplanation);
 			this.Controls.Add(this.buttonCancel);

@@ -262,18 +262,23 @@ namespace MailDistributor.GUI {
 			property.SmtpServer1.ReplyTo = this.textBoxReplyTo.Text;
 			property.SmtpServer1.SenderName = this.textBoxSenderName.Text;
 			property.SmtpServer1.SettingName = this.textBoxSmtpSettingName.Text;
-			// Port and interval share one try block. Convert.ToInt32 throws FormatException on
-			// empty or non-numeric text, so a blank interval also discards a valid port: port
-			// "587" with interval "" is saved as port 25 and interval 0.
+			// Port and interval fall back one by one. Convert.ToInt32 throws FormatException on
+			// empty or non-numeric text, and OverflowException on a number too large for an int,
+			// which the interval box, having no length limit, can hold.
 			try {
 				// The port box is capped at 5 characters, so the largest value it can hold is
 				// 99999, which fits in an int.
 				property.SmtpServer1.Port = Convert.ToInt32(this.textBoxPort.Text);
+			} catch (FormatException) {
+				// This fallback matches the designer's default port text of "25".
+				property.SmtpServer1.Port = 25;
+			}
+			try {
 				property.SmtpServer1.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime.Text);
 			} catch (FormatException) {
-				// These fallbacks match the designer's default port text of "25" and mean no delay
-				// between sends.
-				property.SmtpServer1.Port = 25;
+				// No delay between sends.
+				property.SmtpServer1.Intervaltime = 0;
+			} catch (OverflowException) {
 				property.SmtpServer1.Intervaltime = 0;
 			}
 			property.SmtpServer1.BccLog = this.checkBoxBccLogOption.Checked;
@@ -304,9 +309,14 @@ namespace MailDistributor.GUI {
 			property.SmtpServer2.SettingName = this.textBoxSmtpSettingName2.Text;
 			try {
 				property.SmtpServer2.Port = Convert.ToInt32(this.textBoxPort2.Text);
-				property.SmtpServer2.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime2.Text);
 			} catch (FormatException) {
 				property.SmtpServer2.Port = 25;
+			}
+			try {
+				property.SmtpServer2.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime2.Text);
+			} catch (FormatException) {
+				property.SmtpServer2.Intervaltime = 0;
+			} catch (OverflowException) {
 				property.SmtpServer2.Intervaltime = 0;
 			}
 			property.SmtpServer2.BccLog = this.checkBoxBccLogOption2.Checked;
@@ -331,9 +341,14 @@ namespace MailDistributor.GUI {
 			property.SmtpServer3.SettingName = this.textBoxSmtpSettingName3.Text;
 			try {
 				property.SmtpServer3.Port = Convert.ToInt32(this.textBoxPort3.Text);
-				property.SmtpServer3.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime3.Text);
 			} catch (FormatException) {
 				property.SmtpServer3.Port = 25;
+			}
+			try {
+				property.SmtpServer3.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime3.Text);
+			} catch (FormatException) {
+				property.SmtpServer3.Intervaltime = 0;
+			} catch (OverflowException) {
 				property.SmtpServer3.Intervaltime = 0;
 			}
 			property.SmtpServer3.BccLog = this.checkBoxBccLogOption3.Checked;
@@ -358,9 +373,14 @@ namespace MailDistributor.GUI {
 			property.SmtpServer4.SettingName = this.textBoxSmtpSettingName4.Text;
 			try {
 				property.SmtpServer4.Port = Convert.ToInt32(this.textBoxPort4.Text);
-				property.SmtpServer4.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime4.Text);
 			} catch (FormatException) {
 				property.SmtpServer4.Port = 25;
+			}
+			try {
+				property.SmtpServer4.Intervaltime = Convert.ToInt32(this.textBoxIntervalTime4.Text);
+			} catch (FormatException) {
+				property.SmtpServer4.Intervaltime = 0;
+			} catch (OverflowException) {
 				property.SmtpServer4.Intervaltime = 0;
 			}
 			property.SmtpServer4.BccLog = this.checkBoxBccLogOption4.Checked;
@@ -2745,9 +2765,19 @@ namespace MailDistributor.GUI {
 		}
 
 		/// <summary>
+		/// OK is enabled only while none of the four port boxes shows its error.
+		/// </summary>
+		private void SetButtonOkEnabled() {
+			this.buttonOk.Enabled = this.errorProviderPort.GetError(this.textBoxPort) == ""
+				&& this.errorProviderPort.GetError(this.textBoxPort2) == ""
+				&& this.errorProviderPort.GetError(this.textBoxPort3) == ""
+				&& this.errorProviderPort.GetError(this.textBoxPort4) == "";
+		}
+
+		/// <summary>
 		/// Only the number format is checked. Any int the box can hold passes, including 0, a
-		/// negative value, or 99999. OK's enabled state follows the port box edited last: fixing
-		/// box 2 re-enables OK even while box 1 still shows its error.
+		/// negative value, or 99999. Fixing one box re-enables OK only when no other port box
+		/// still shows its error.
 		/// </summary>
 		private void textBoxPort_TextChanged(object sender, System.EventArgs e) {
 			try {
@@ -2755,7 +2785,7 @@ namespace MailDistributor.GUI {
 				// Passing null clears the error icon for this box. The other port boxes share the
 				// same provider and keep their own state.
 				this.errorProviderPort.SetError(this.textBoxPort, null);
-				this.buttonOk.Enabled = true;
+				this.SetButtonOkEnabled();
 			} catch (FormatException) {
 				// Empty text also lands here, so clearing the box disables OK until a number is
 				// typed.
@@ -2768,7 +2798,7 @@ namespace MailDistributor.GUI {
 			try {
 				Convert.ToInt32(this.textBoxPort2.Text);
 				this.errorProviderPort.SetError(this.textBoxPort2, null);
-				this.buttonOk.Enabled = true;
+				this.SetButtonOkEnabled();
 			} catch (FormatException) {
 				this.errorProviderPort.SetError(this.textBoxPort2, "数字を入力してください");
 				this.buttonOk.Enabled = false;
@@ -2779,7 +2809,7 @@ namespace MailDistributor.GUI {
 			try {
 				Convert.ToInt32(this.textBoxPort3.Text);
 				this.errorProviderPort.SetError(this.textBoxPort3, null);
-				this.buttonOk.Enabled = true;
+				this.SetButtonOkEnabled();
 			} catch (FormatException) {
 				this.errorProviderPort.SetError(this.textBoxPort3, "数字を入力してください");
 				this.buttonOk.Enabled = false;
@@ -2790,7 +2820,7 @@ namespace MailDistributor.GUI {
 			try {
 				Convert.ToInt32(this.textBoxPort4.Text);
 				this.errorProviderPort.SetError(this.textBoxPort4, null);
-				this.buttonOk.Enabled = true;
+				this.SetButtonOkEnabled();
 			} catch (FormatException) {
 				this.errorProviderPort.SetError(this.textBoxPort4, "数字を入力してください");
 				this.buttonOk.Enabled = false;

@@ -80,7 +80,7 @@ namespace MailDistributor.Logic
       }
       logger = new Log();
       logFileName = property.LogDirectory +"\\"
-        + String.Format( "log{0:yyyy-MM-dd hhmmss}", DateTime.Now);
+        + String.Format( "log{0:yyyy-MM-dd HHmmss}", DateTime.Now);
       document.AddLogFile( logFileName );
       document.LastDistributionTime = DateTime.Now;
       formSend?.SetLabelMessageText( "SMTPサーバ接続中" );
@@ -133,6 +133,8 @@ namespace MailDistributor.Logic
 	  MessageBoxButtons buttons = MessageBoxButtons.YesNo;
 	  if ( MessageBox.Show( prompt, caption, buttons, MessageBoxIcon.Question ) == DialogResult.Yes ) 
 	  {
+	    logger.Write( logFileName );
+	    smtp.Close();
 	    formSend?.HideThreadSafe();
 	    return;
 	  }

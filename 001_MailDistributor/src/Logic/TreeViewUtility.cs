@@ -53,8 +53,8 @@ namespace MailDistributor.Logic
         if ( IsFolderNode(source)) 
 	  return ( source.Parent != target && IsFolderNode( target ) );
 	else
-        if ( IsFolderNode( target ) )
-          if ( NodeExists( target, sourceItemFileName ) ) 
+          // A drop onto a document means the folder that contains it.
+          if ( NodeExists( IsFolderNode( target ) ? target : target.Parent, sourceItemFileName ) ) 
 	    return false;
       } 
       catch ( InvalidCastException e)
@@ -118,7 +118,7 @@ namespace MailDistributor.Logic
         }
         foreach (DirectoryInfo info in dir.GetDirectories() )
         {
-	  TreeNode folderNode = node.Nodes.Add( Path.GetFileNameWithoutExtension( info.Name ));
+	  TreeNode folderNode = node.Nodes.Add( info.Name );
 	  folderNode.ImageIndex = 0;
           folderNode.SelectedImageIndex = 0;
           ConstructDocumentTreeRecursive( folderNode );

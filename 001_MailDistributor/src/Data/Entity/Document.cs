@@ -218,7 +218,10 @@ namespace MailDistributor.Data.Entity
 			{
 				// Runs even after a failure, so a partly read document reports itself unmodified.
 				modified = false;
-				reader.Close();
+				if (reader != null)
+				{
+					reader.Close();
+				}
 			}
 		}
 

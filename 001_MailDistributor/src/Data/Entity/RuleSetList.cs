@@ -94,7 +94,8 @@ namespace MailDistributor.Data.Entity
 				}
 				finally
 				{
-					reader.Close();
+					if (reader != null)
+						reader.Close();
 				}
 			}
 		}
@@ -145,7 +146,8 @@ namespace MailDistributor.Data.Entity
 			}
 			finally
 			{
-				writer.Close();
+				if (writer != null)
+					writer.Close();
 			}
 		}
 	}
