@@ -171,7 +171,7 @@ namespace MailDistributor
 						if (text == "")
 							continue;
 
-						int indexOriginal = Convert.ToInt32(listViewTarget.Items[i].SubItems[2].Text);
+						int indexOriginal = Convert.ToInt32(text);
 						// A line with fewer fields than the mapped position leaves that column
 						// unset instead of failing.
 						if (indexOriginal >= tokenOriginal.Length)

@@ -1251,7 +1251,7 @@ namespace MailDistributor
 
 		private void buttonAddAttachment_Click(object sender, System.EventArgs e)
 		{
-			if(openFileDialogAttachment.ShowDialog()==DialogResult.OK == true)
+			if(openFileDialogAttachment.ShowDialog()==DialogResult.OK)
 			{
 				SelectedDocument.AddAttachmentFiles(openFileDialogAttachment.FileNames);
 				ConstructListViewAttachment();
@@ -1766,7 +1766,7 @@ namespace MailDistributor
 
 		private void menuItemLoadMessage_Click(object sender, System.EventArgs e)
 		{
-			if(openFileDialogMessage.ShowDialog()==DialogResult.OK==true)
+			if(openFileDialogMessage.ShowDialog()==DialogResult.OK)
 			{
 				string message=string.Empty;
 

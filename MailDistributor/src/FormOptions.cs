@@ -1280,8 +1280,6 @@ namespace MailDistributor
 				this.property.SmtpServer1.Intervaltime = 0;
 			}
 
-			// bccLog and the two Hide flags are stored on property itself, not on SmtpServer.
-			// Profile 2 uses their "2" counterparts.
 			this.property.SmtpServer1.BccLog = this.checkBoxBccLogOption.Checked;
 			this.property.SmtpServer1.PopBeforeSmtp = this.checkBoxPopBeforeSmtp.Checked;
 			// Values typed into disabled POP and AUTH fields are still saved. Only the check boxes

@@ -92,7 +92,7 @@ namespace XmlProperty
 			// An element that exists but holds no text returns an empty string, not defaultValue.
 			XmlNode element = property.SelectSingleNode("/property/"+sectionName+"/"+parameterName);
 			if(element == null) return defaultValue;
-			return element.InnerText.ToString();
+			return element.InnerText;
 		}
 
 		/// <summary>

@@ -254,7 +254,6 @@ namespace MailDistributor.Data.Entity
 		    get => modified;
 		    set
 		    {
-			    modified = true;
 			    modified = value;
 		    }
 		}

@@ -51,7 +51,6 @@ namespace MailDistributor.Data.Entity
 		/// </summary>
 		public void Read(string fileName)
 		{
-			var version = string.Empty;
 			if (System.IO.File.Exists(fileName))
 			{
 				try
@@ -64,7 +63,6 @@ namespace MailDistributor.Data.Entity
 				}
 			}
 
-			version = property.GetString("property", "version", "");
 			this.Top = property.GetInt("window", "top", 20);
 			this.Left = property.GetInt("window", "left", 20);
 			this.Width = property.GetInt("window", "width", 740);
