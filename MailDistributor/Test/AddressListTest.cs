@@ -9,7 +9,7 @@ using NUnit.Framework;
 namespace MailDistributor.Test
 {
 	/// <summary>
-	/// The send list of job 6: an address list file and its rule sets.
+	/// The send list: an address list file and its rule sets.
 	/// </summary>
 	[TestFixture]
 	public class AddressListTest

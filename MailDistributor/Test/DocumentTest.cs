@@ -7,7 +7,7 @@ using NUnit.Framework;
 namespace MailDistributor.Test
 {
 	/// <summary>
-	/// Editing a document (job 3): its file and its personalized text.
+	/// Editing a document: its file and its personalized text.
 	/// </summary>
 	[TestFixture]
 	public class DocumentTest

@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace MailDistributor.Test
 {
 	/// <summary>
-	/// The document tree (job 2) and the user folders it lists (job 1).
+	/// The document tree and the user folders it lists.
 	/// </summary>
 	[TestFixture]
 	public class DocumentTreeTest

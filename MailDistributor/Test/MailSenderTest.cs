@@ -8,7 +8,7 @@ using NUnit.Framework;
 namespace MailDistributor.Test
 {
 	/// <summary>
-	/// Sending (job 7) to an SMTP server on a free loopback port.
+	/// Sending to an SMTP server on a free loopback port.
 	/// </summary>
 	[TestFixture]
 	public class MailSenderTest

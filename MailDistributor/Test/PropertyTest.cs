@@ -6,7 +6,7 @@ using NUnit.Framework;
 namespace MailDistributor.Test
 {
 	/// <summary>
-	/// The settings of job 10: Property and SmtpServer over XmlProperty.
+	/// The settings: Property and SmtpServer over XmlProperty.
 	/// </summary>
 	[TestFixture]
 	public class PropertyTest
